@@ -82,6 +82,7 @@ public static class Game
         Time.timeScale = 1f;
         Input.touchCount = 0;
         Host.LoadLevel(0);
+        Host.Frame();
     }
 
     // Runs one typed command (at least one frame) and returns what it prints.
@@ -106,6 +107,7 @@ public static class Game
                     Host.Click(button.rect.x + button.rect.width / 2, button.rect.y + button.rect.height / 2);
                 else
                     output.AppendLine("no button " + arg);
+                Host.Frame();
                 Host.Frame();
                 break;
             case "objects":
