@@ -521,8 +521,8 @@ public class NivelesD : MonoBehaviour {
 			}
 		}
 		
-		// Level 40 opens once level 39 reaches 10200.
-		if(puntNivel39>=10200){
+		// Level 40 opens once level 39 reaches its pass mark of 29325.
+		if(puntNivel39>=29325){
 			// Level 40's bands are 10000, 10800, 11400 and 12000.
 			if(puntNivel40 < 10000){	
 				if(GUI.Button (new Rect (x*0.715f, y*(0.06f)+x*0.25f, x*0.125f, x*0.125f), dragonR, ""))//40

@@ -144,11 +144,11 @@ public class NivelesH : MonoBehaviour
 		{
 			Application.LoadLevel(41);
 		}
-		if (NivelesH.puntNivel41 >= 16405 && NivelesH.puntNivel41 < 17360 && GUI.Button(new Rect(this.x * 0.015f, this.y * 0.02f, this.x * 0.125f, 0.125f * this.x), this.medallaBH, string.Empty))
+		if (NivelesH.puntNivel41 >= 16405 && NivelesH.puntNivel41 < 17370 && GUI.Button(new Rect(this.x * 0.015f, this.y * 0.02f, this.x * 0.125f, 0.125f * this.x), this.medallaBH, string.Empty))
 		{
 			Application.LoadLevel(41);
 		}
-		if (NivelesH.puntNivel41 >= 17360 && NivelesH.puntNivel41 < 18335 && GUI.Button(new Rect(this.x * 0.015f, this.y * 0.02f, this.x * 0.125f, 0.125f * this.x), this.medallaPH, string.Empty))
+		if (NivelesH.puntNivel41 >= 17370 && NivelesH.puntNivel41 < 18335 && GUI.Button(new Rect(this.x * 0.015f, this.y * 0.02f, this.x * 0.125f, 0.125f * this.x), this.medallaPH, string.Empty))
 		{
 			Application.LoadLevel(41);
 		}

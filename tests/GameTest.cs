@@ -13,6 +13,8 @@ public abstract class GameTest
     {
         PlayerPrefs.path = Path.GetTempFileName();
         PlayerPrefs.Reload();
+        Time.timeScale = 1f;
+        Input.touchCount = 0;
     }
 
     protected static int Today => DateTime.Now.Year * 10000 + DateTime.Now.Month * 100 + DateTime.Now.Day;
@@ -32,11 +34,18 @@ public abstract class GameTest
     // Opens a scene of the build settings, as a LoadLevel call does.
     protected static void Open(string scene)
     {
-        Game.Start();
-        Application.LoadLevel(scene);
-        Host.Frame();
+        Host.LoadLevel(Host.Levels.IndexOf(scene));
         Host.Frame();
     }
 
     protected static bool Shows(string text) => Host.Drawn.Any(c => c.text == text);
+
+    // The n-th level tile of a level list, counted from 1 after its back and shop buttons.
+    protected static (string kind, Rect rect, string text) Tile(int n) => Host.Drawn.Where(c => c.kind == "Button").ElementAt(n + 1);
+
+    protected static void ClickTile(int n)
+    {
+        Rect r = Tile(n).rect;
+        Run(FormattableString.Invariant($"click {r.x + 1} {r.y + 1}"));
+    }
 }
