@@ -123,6 +123,7 @@ public static class Game
                 else
                     Host.Tap(target);
                 Host.Frame();
+                Host.Frame();
                 break;
             case "touch":
                 Input.touchCount = int.Parse(arg);

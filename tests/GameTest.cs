@@ -19,12 +19,12 @@ public abstract class GameTest
 
     protected static int Today => DateTime.Now.Year * 10000 + DateTime.Now.Month * 100 + DateTime.Now.Day;
 
-    // A player past the first start: language English, today's reward taken.
+    // A player past the first start (defaults seeded), language English, today's reward taken.
     protected static void Returning()
     {
         PlayerPrefs.SetInt("Lenguaje", 1);
         PlayerPrefs.SetInt("Fecha", Today);
-        PlayerPrefs.SetInt("contEntradas", 1);
+        Game.Start();
     }
 
     protected static string Run(params string[] commands) => string.Concat(commands.Select(Game.Command));
@@ -39,6 +39,30 @@ public abstract class GameTest
     }
 
     protected static bool Shows(string text) => Host.Drawn.Any(c => c.text == text);
+
+    // The live script of that type in the scene.
+    protected static T Script<T>() where T : Component => Host.Objects.Select(o => o.GetComponent<T>()).First(c => c != null);
+
+    protected static int Count(string name) => Host.Objects.Count(o => o.name == name);
+
+    protected static GameObject Spawn(GameObject prefab, float x = 0f, float y = 0f, float z = 0f)
+    {
+        GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefab, new Vector3(x, y, z), Quaternion.identity);
+        Host.Frame();
+        return go;
+    }
+
+    protected static void WaitFor(string name)
+    {
+        for (int i = 0; i < 300 && Count(name) == 0; i++)
+            Host.Frame();
+    }
+
+    protected static void Tap(string name, int times)
+    {
+        for (int i = 0; i < times; i++)
+            Run("tap " + name);
+    }
 
     // The n-th level tile of a level list, counted from 1 after its back and shop buttons.
     protected static (string kind, Rect rect, string text) Tile(int n) => Host.Drawn.Where(c => c.kind == "Button").ElementAt(n + 1);
