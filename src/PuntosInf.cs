@@ -143,7 +143,7 @@ UnityEngine.PlayerPrefs . SetInt("PuntosGuardados", puntos);
 UnityEngine.PlayerPrefs . SetInt("VidasRestantes", vidas);
 UnityEngine.PlayerPrefs . SetInt("Monedas", monedas);
 if((mayorOleada) < CreadorInf.oleada){
-UnityEngine.PlayerPrefs . SetInt("MayorOleada", oleada);
+UnityEngine.PlayerPrefs . SetInt("MayorOleada", CreadorInf.oleada);
 mayorOleada = CreadorInf.oleada;
 }
 if((puntos) > (savePuntNivel61)){
@@ -230,7 +230,7 @@ if((puntos) > (savePuntNivel61)){
 UnityEngine.PlayerPrefs . SetInt("PuntNivel61", puntos);
 }
 if((mayorOleada) < CreadorInf.oleada){
-UnityEngine.PlayerPrefs . SetInt("MayorOleada", oleada);
+UnityEngine.PlayerPrefs . SetInt("MayorOleada", CreadorInf.oleada);
 mayorOleada = CreadorInf.oleada;
 }
 NextLevel.oleada = CreadorInf.oleada;
@@ -454,7 +454,7 @@ if((puntos) > (savePuntNivel61)){
 UnityEngine.PlayerPrefs . SetInt("PuntNivel61", puntos);
 }
 if((mayorOleada) < CreadorInf.oleada){
-UnityEngine.PlayerPrefs . SetInt("MayorOleada", oleada);
+UnityEngine.PlayerPrefs . SetInt("MayorOleada", CreadorInf.oleada);
 mayorOleada = CreadorInf.oleada;
 }
 UnityEngine.PlayerPrefs . SetInt("Oleada",  0 );
@@ -587,7 +587,7 @@ if((puntos) > (savePuntNivel61)){
 UnityEngine.PlayerPrefs . SetInt("PuntNivel61", puntos);
 }
 if((mayorOleada) < CreadorInf.oleada){
-UnityEngine.PlayerPrefs . SetInt("MayorOleada", oleada);
+UnityEngine.PlayerPrefs . SetInt("MayorOleada", CreadorInf.oleada);
 mayorOleada = CreadorInf.oleada;
 }
 UnityEngine.PlayerPrefs . SetInt("Oleada",  0 );
