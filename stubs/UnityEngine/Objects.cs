@@ -58,8 +58,6 @@ namespace UnityEngine
 
         public IEnumerable<Component> Components => components;
 
-        public bool Destroyed => destroyed;
-
         internal void MarkDestroyed()
         {
             destroyed = true;
