@@ -1,6 +1,6 @@
 // Stand-in for the Unity player itself: the build settings, the scene's objects and the frame loop
-// (Start, taps, Update, due Invokes, OnGUI, destroys, then a requested scene change). The host
-// program (example/) fills the build settings and the scenes and drives the frames.
+// (Start, taps, Update, due Invokes, OnGUI, destroys, saving PlayerPrefs, then a requested scene
+// change). The host program (example/) fills the build settings and the scenes and drives the frames.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -78,6 +78,7 @@ namespace UnityEngine
             click = null;
             Objects.RemoveAll(go => go.destroyed);
             invokes.RemoveAll(i => i.target.gameObject.destroyed);
+            PlayerPrefs.Save();
             if (requestedLevel is int level)
             {
                 requestedLevel = null;

@@ -11,21 +11,22 @@ namespace UnityEngine
         public virtual string name { get; set; }
 
         // Takes effect at the end of the frame; the object's behaviours get no more calls from now on.
+        // The scripts destroy only whole GameObjects.
         public static void Destroy(Object obj)
         {
-            GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
-            go?.MarkDestroyed();
+            ((GameObject)obj).MarkDestroyed();
         }
 
+        // The scripts clone only GameObjects (prefabs).
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            GameObject source = original as GameObject ?? ((Component)original).gameObject;
+            GameObject source = (GameObject)original;
             GameObject clone = source.Clone(null);
             clone.name = source.name + "(Clone)";
             clone.transform.position = position;
             clone.transform.rotation = rotation;
             Host.Add(clone);
-            return original is Component ? clone.GetComponent(original.GetType()) : clone;
+            return clone;
         }
     }
 

@@ -62,10 +62,12 @@ namespace UnityEngine
         public static float Range(float min, float max) => min + (float)source.NextDouble() * (max - min);
     }
 
-    // Values are kept in a plain text file, one "key kind value" a line, so they survive a restart.
+    // Values are kept in a plain text file, one "key kind value" a line, so they survive a restart;
+    // the host saves what changed at the end of each frame.
     public static class PlayerPrefs
     {
         static Dictionary<string, object> values;
+        static bool changed;
 
         public static string path = Environment.GetEnvironmentVariable("PLAYERPREFS") ?? "playerprefs.txt";
 
@@ -78,7 +80,11 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) => Set(key, value);
 
         // Forgets what is in memory, so the next read loads the file at path again.
-        public static void Reload() => values = null;
+        public static void Reload()
+        {
+            values = null;
+            changed = false;
+        }
 
         static Dictionary<string, object> Values
         {
@@ -103,6 +109,14 @@ namespace UnityEngine
         static void Set(string key, object value)
         {
             Values[key] = value;
+            changed = true;
+        }
+
+        public static void Save()
+        {
+            if (!changed)
+                return;
+            changed = false;
             List<string> lines = new List<string>();
             foreach (KeyValuePair<string, object> kv in values)
                 lines.Add(kv.Key + (kv.Value is int ? " int " : " float ") + Convert.ToString(kv.Value, CultureInfo.InvariantCulture));
