@@ -40,13 +40,13 @@ public class Creador : MonoBehaviour
         this.alto = Screen.height;
         // The first spawn comes one second after start; later ones are chained from Crea itself.
         this.Invoke("Crea", 1);
-        Creador.contador1 = this.contador + this.contadorN + this.contadorR;
+        Creador.contador1 = this.contador + this.contadorN + this.contadorR + this.contadorF;
     }
 
     public virtual void Update()
     {
         // Recomputed every frame so it follows the counters that Crea decrements.
-        Creador.contador1 = this.contador + this.contadorN + this.contadorR;
+        Creador.contador1 = this.contador + this.contadorN + this.contadorR + this.contadorF;
     }
 
     public virtual void Crea()

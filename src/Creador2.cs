@@ -56,13 +56,13 @@ public class Creador2 : MonoBehaviour
         this.ancho = Screen.width;
         this.alto = Screen.height;
         this.Invoke("Crea", 1);
-        Creador2.contador1 = this.contadorB + this.contadorN + this.contadorR + this.contadorDraR + this.contadorDraN + this.contadorDraV + this.contadorDraA;
+        Creador2.contador1 = this.contadorB + this.contadorN + this.contadorR + this.contadorDraR + this.contadorDraN + this.contadorDraV + this.contadorDraA + this.contadorF;
     }
 
     public virtual void Update()
     {
         // Recomputed every frame from the counters that Crea decrements.
-        Creador2.contador1 = this.contadorB + this.contadorN + this.contadorR + this.contadorDraR + this.contadorDraN + this.contadorDraV + this.contadorDraA;
+        Creador2.contador1 = this.contadorB + this.contadorN + this.contadorR + this.contadorDraR + this.contadorDraN + this.contadorDraV + this.contadorDraA + this.contadorF;
     }
 
     public virtual void Crea()

@@ -87,7 +87,7 @@ public class Creador3 : MonoBehaviour
 
 
 
-		contador1 = contadorB + contadorN + contadorR + contadorDraR + contadorDraN + contadorDraV + contadorDraA + contadorHiR + contadorHiV + contadorHiA + contadorHiN;
+		contador1 = contadorB + contadorN + contadorR + contadorDraR + contadorDraN + contadorDraV + contadorDraA + contadorHiR + contadorHiV + contadorHiA + contadorHiN + contadorF;
 
 	}
 
@@ -96,7 +96,7 @@ public class Creador3 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update (){
 
-		contador1 = contadorB + contadorN + contadorR + contadorDraR + contadorDraN + contadorDraV + contadorDraA + contadorHiR + contadorHiV + contadorHiA + contadorHiN;
+		contador1 = contadorB + contadorN + contadorR + contadorDraR + contadorDraN + contadorDraV + contadorDraA + contadorHiR + contadorHiV + contadorHiA + contadorHiN + contadorF;
 	}
 
 	/// <summary>

@@ -160,7 +160,7 @@ public class Enemigo1 : MonoBehaviour
 		}
 		
 		//Random soltar monedas
-		if(Random.value < 4){
+		if(Random.value < 0.4){
 			Instantiate(moneda, transform.position, Quaternion.identity);
 		}
 		

@@ -314,7 +314,7 @@ public class MainMenu : MonoBehaviour
                 {
                     // Music is the only option button that toggles its panel. The others always
                     // open their own.
-                    if (banderaObciones == 0)
+                    if (banderaObciones != 1)
                         banderaObciones = 1;
                     else
                         banderaObciones = 0;

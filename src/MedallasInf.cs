@@ -360,7 +360,7 @@ public class MedallasInf : MonoBehaviour
             mejorPmedalla19 = PlayerPrefs.GetInt("MejorPmedalla19");
             // The escape total is the gate for medals 4 and 18. It leaves out histFantasmaFIEsc,
             // because that ghost's escapes count toward medal 3 instead.
-            totalEscaparon = histFantasmaBIEsc + histFantasmaNIEsc + histFantasmaAIEsc + histDragonRIEsc + histDragonAIEsc + histDragonVIEsc + histDragonNIEsc + histHidraRIEsc + histHidraVIEsc + histHidraAIEsc + histHidraNIEsc;
+            totalEscaparon = histFantasmaBIEsc + histFantasmaNIEsc + histFantasmaAIEsc + histDragonRIEsc + histDragonAIEsc + histDragonVIEsc + histDragonNIEsc + histDragonHIEsc + histHidraRIEsc + histHidraVIEsc + histHidraAIEsc + histHidraNIEsc;
             // histFantasmaFI is not part of this sum, so kills of that type add nothing to medal 2
             // or medal 4.
             totalFantasmas = histFantasmaBI + histFantasmaNI + histFantasmaAI;
@@ -400,16 +400,15 @@ public class MedallasInf : MonoBehaviour
             // counters are reset.
             if (mejorPmedalla3 < histFantasmaFIEsc && histFantasmaFI == 0)
                 PlayerPrefs.SetInt("MejorPmedalla3", histFantasmaFIEsc);
-            // These tiers match an exact escape count, not a minimum. A tier is given only on a
-            // frame where histFantasmaFIEsc is exactly 5, 10, 20 or 40 and the kill count is still
-            // 0.
-            if (histFantasmaFI == 0 && histFantasmaFIEsc == 5 && medalla3 < 1)
+            // A tier is given once histFantasmaFIEsc reaches 5, 10, 20 or 40 while the kill count
+            // is still 0, even if several escapes in one wave skip past the exact value.
+            if (histFantasmaFI == 0 && histFantasmaFIEsc >= 5 && medalla3 < 1)
                 PlayerPrefs.SetInt("Medalla3", 1);
-            if (histFantasmaFI == 0 && histFantasmaFIEsc == 10 && medalla3 < 2)
+            if (histFantasmaFI == 0 && histFantasmaFIEsc >= 10 && medalla3 < 2)
                 PlayerPrefs.SetInt("Medalla3", 2);
-            if (histFantasmaFI == 0 && histFantasmaFIEsc == 20 && medalla3 < 3)
+            if (histFantasmaFI == 0 && histFantasmaFIEsc >= 20 && medalla3 < 3)
                 PlayerPrefs.SetInt("Medalla3", 3);
-            if (histFantasmaFI == 0 && histFantasmaFIEsc == 40 && medalla3 < 4)
+            if (histFantasmaFI == 0 && histFantasmaFIEsc >= 40 && medalla3 < 4)
                 PlayerPrefs.SetInt("Medalla3", 4);
             // Medal 4 needs a run with no escapes at all, counted with the totalEscaparon sum
             // above. A single escape keeps both the best score and the tiers from moving for the

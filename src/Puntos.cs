@@ -299,9 +299,10 @@ public class Puntos : MonoBehaviour
 		{
 			GUI.Box(new Rect(0f, 0f, x, y), string.Empty);
 			// The game stays frozen until the close button sets mensajeFantasma back to 0 and
-			// timeScale back to 1.
+			// timeScale back to 1. The protector is made once, on the pass that freezes time.
+			if (Time.timeScale != 0f)
+				Instantiate(protectorPause, new Vector3(-1.226395f, 13.08598f, -40.49086f), Quaternion.identity);
 			Time.timeScale = 0f;
-			Instantiate(protectorPause, new Vector3(-1.226395f, 13.08598f, -40.49086f), Quaternion.identity);
 			if (lenguaje == 2)
 			{
 				GUI.Label(new Rect(x * 0.1f, y * 0.03f, x * 0.7f, y * 0.2f), "Recuerda si tocas al fantasma fuego te quemará y perderas 100 puntos, mejor déjalo ir y que se queme solo");

@@ -110,6 +110,10 @@ else{
 puntos1vida = UnityEngine.PlayerPrefs . GetInt("Puntos1vida");
 vidas = UnityEngine.PlayerPrefs . GetInt("VidasRestantes");
 puntos = UnityEngine.PlayerPrefs . GetInt("PuntosGuardados");
+// A resumed run with one life left picks up its one-life score from where it was saved.
+if(vidas ==  1 ){
+puntos1Vida1 = puntos - puntos1vida;
+}
 }
 savePuntNivel61 = UnityEngine.PlayerPrefs . GetInt("PuntNivel61");
 }
@@ -243,6 +247,8 @@ UnityEngine.PlayerPrefs . SetInt("PuntosGuardados",  0 );
 UnityEngine.PlayerPrefs . SetInt("VidasRestantes", vidas);
 NextLevel.nextLevel = "SeleccionNivel";
 UnityEngine.PlayerPrefs . SetInt("Monedas", monedas);
+// The time power may still have the game at half speed; the results run at full speed.
+UnityEngine.Time . timeScale =  1 ;
 // Application.LoadLevel switches scenes only after the current frame, so the assignment below
 // still takes effect before NextLevel runs.
 UnityEngine.Application . LoadLevel("NextLevel");
@@ -549,11 +555,13 @@ UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.63f , y *(float)  0.
 }
 }
 // This block runs every frame while the flag is set. It keeps timeScale at 0 and spawns the pause
-// shield again on each pass. Only the play button clears the flag and lets time run.
+// shield once, on the pass that freezes time. Only the play button clears the flag and lets time run.
 if(pantallaFinOleada ==  true ){
 paused =  3 ;
-UnityEngine.Time . timeScale =  0 ;
+if(UnityEngine.Time . timeScale !=  0 ){
 UnityEngine.Object . Instantiate(protectorPause,(UnityEngine.Vector3) new UnityEngine.Vector3( -1.226395f ,  13.08598f ,  -40.49086f ), UnityEngine.Quaternion . identity);
+}
+UnityEngine.Time . timeScale =  0 ;
 UnityEngine.GUI . Box(new UnityEngine.Rect( 0 , 0 , (float)(UnityEngine.Screen . width) , (float)(UnityEngine.Screen . height)), string.Empty);
 // Pressing play also sets paused to 0, so the HUD comes back on the next frame.
 if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, 0 , y *(float)  0.15f , y *(float)  0.15f ), playImg)){

@@ -216,8 +216,7 @@ public class Tienda : MonoBehaviour
 		if(poderTiempoDura==14)
 			costoTiempoMejora=2250;
 
-		// Price is 200 plus 200 per level up to 7, then the listed values from 8 on, e.g. level 8
-		// costs 1400.
+		// Price is 200 plus 200 per level, e.g. level 8 costs 1800.
 		if(poderMultiAtaqueRep==1)
 			costoMultiAtaqueMejora=400;
 		if(poderMultiAtaqueRep==2)
@@ -233,19 +232,19 @@ public class Tienda : MonoBehaviour
 		if(poderMultiAtaqueRep==7)
 			costoMultiAtaqueMejora=1600;
 		if(poderMultiAtaqueRep==8)
-			costoMultiAtaqueMejora=1400;
-		if(poderMultiAtaqueRep==9)
-			costoMultiAtaqueMejora=1600;
-		if(poderMultiAtaqueRep==10)
 			costoMultiAtaqueMejora=1800;
-		if(poderMultiAtaqueRep==11)
+		if(poderMultiAtaqueRep==9)
 			costoMultiAtaqueMejora=2000;
-		if(poderMultiAtaqueRep==12)
+		if(poderMultiAtaqueRep==10)
 			costoMultiAtaqueMejora=2200;
-		if(poderMultiAtaqueRep==13)
+		if(poderMultiAtaqueRep==11)
 			costoMultiAtaqueMejora=2400;
-		if(poderMultiAtaqueRep==14)
+		if(poderMultiAtaqueRep==12)
 			costoMultiAtaqueMejora=2600;
+		if(poderMultiAtaqueRep==13)
+			costoMultiAtaqueMejora=2800;
+		if(poderMultiAtaqueRep==14)
+			costoMultiAtaqueMejora=3000;
 	}
 
 	/// <summary>

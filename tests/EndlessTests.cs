@@ -24,6 +24,8 @@ public class EndlessTests : GameTest
         Open("NivelInf");
         Assert.True(Shows("Wave:1"));
         Assert.Equal(0f, Time.timeScale);
+        Run("wait 1");
+        Assert.Equal(1, Count("destruirProtectorPause(Clone)"));
         Run("click playImg");
         ClearWave();
         Assert.True(Shows("Wave:2") && Shows("higher wave:2"));
@@ -52,6 +54,23 @@ public class EndlessTests : GameTest
         Assert.Equal(2, PlayerPrefs.GetInt("VidasRestantes"));
         Assert.Equal(55, PlayerPrefs.GetInt("HistFantasmaBI"));
         Assert.Equal(1, PlayerPrefs.GetInt("Medalla1"));
+    }
+
+    [Fact]
+    public void AResumedRunKeepsItsOneLifeScoreAndCountsHatchedEggsAsEscapes()
+    {
+        Returning();
+        PlayerPrefs.SetInt("Oleada", 2);
+        PlayerPrefs.SetInt("PuntosGuardados", 500);
+        PlayerPrefs.SetInt("VidasRestantes", 1);
+        PlayerPrefs.SetInt("Puntos1vida", 200);
+        PlayerPrefs.SetInt("HistFantasmaBI", 100);
+        PlayerPrefs.SetInt("HistDragonHIEsc", 1);
+        Open("NivelInf");
+        Run("wait 0.2");
+        Assert.Equal(200, PlayerPrefs.GetInt("Puntos1vida"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Medalla4"));
+        Assert.Equal(0, PlayerPrefs.GetInt("MejorPmedalla4"));
     }
 
     [Fact]

@@ -52,7 +52,62 @@ public class LevelTests : GameTest
         Tap("FantasmaF(Clone)", 3);
         Assert.Equal(0, Puntos.puntos);
         Assert.Equal(0f, Time.timeScale);
+        Run("wait 1");
+        Assert.Equal(1, Count("destruirProtectorPause(Clone)"));
         Run("click tache");
+        Assert.Equal(1f, Time.timeScale);
+    }
+
+    [Fact]
+    public void FireGhostsStillToComeCountAsEnemiesLeft()
+    {
+        Returning();
+        Open("Level1");
+        Creador ghosts = Script<Creador>();
+        ghosts.contador = ghosts.contadorN = ghosts.contadorR = 0;
+        ghosts.contadorF = 1;
+        Run("wait 0.1");
+        Assert.Equal(1, Creador.contador1);
+        Open("Level21");
+        Creador2 dragons = Script<Creador2>();
+        dragons.contadorB = dragons.contadorN = dragons.contadorR = dragons.contadorDraR = 0;
+        dragons.contadorF = 1;
+        Run("wait 0.1");
+        Assert.Equal(1, Creador2.contador1);
+        Open("Level41");
+        Creador3 hydras = Script<Creador3>();
+        hydras.contadorB = hydras.contadorN = hydras.contadorR = hydras.contadorDraR = 0;
+        hydras.contadorF = 1;
+        Run("wait 0.1");
+        Assert.Equal(1, Creador3.contador1);
+        Assert.True(Shows("=1"));
+    }
+
+    [Fact]
+    public void TheTimePowerEndsWithTheLevel()
+    {
+        Returning();
+        PlayerPrefs.SetInt("PoderTiempo", 5);
+        PlayerPrefs.SetInt("PoderTiempoDura", 50);
+        PuntosEn.fantasmasEnEcena = 0;
+        Open("Level20");
+        Run("click playImg", "click reloj", "wait 0.5");
+        Assert.Equal(0.5f, Time.timeScale);
+        Run("wait 14");
+        Assert.Equal("NextLevel", Scene);
+        Assert.Equal(1f, Time.timeScale);
+        Open("Level1");
+        Script<Creador>().contador = 0;
+        Run("click reloj", "wait 0.5");
+        Assert.Equal(0.5f, Time.timeScale);
+        Run("wait 10");
+        Assert.Equal("NextLevel", Scene);
+        Assert.Equal(1f, Time.timeScale);
+        Open("NivelInf");
+        Run("click playImg", "click reloj", "wait 0.5");
+        Assert.Equal(0.5f, Time.timeScale);
+        Run("wait 25");
+        Assert.Equal("NextLevel", Scene);
         Assert.Equal(1f, Time.timeScale);
     }
 
@@ -164,6 +219,17 @@ public class LevelTests : GameTest
         Assert.Equal(0, NextLevel.medalla);
         Assert.Equal("Level20", NextLevel.nextLevel);
         Assert.Equal(150, PlayerPrefs.GetInt("PuntNivel20"));
+    }
+
+    [Fact]
+    public void GoldenGhostsDropCoinsOnlyByChance()
+    {
+        Returning();
+        Open("Level20");
+        Run("click playImg");
+        while (PuntosEn.punt < 12 * 150)
+            Run("tap " + Host.Objects.First(o => o.name.StartsWith("Enemigo1")).name);
+        Assert.True(Count("Monedas(Clone)") < 12);
     }
 
     [Fact]
