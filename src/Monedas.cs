@@ -28,7 +28,7 @@ public class Monedas : MonoBehaviour
 		saveMonedas = PlayerPrefs.GetInt("Monedas");
 		// Expiry timer. If the coin is tapped first it is destroyed, so destruye does not run for
 		// it.
-		Invoke("destruye", (float)6);
+		Invoke("destruye", 6f);
 	}
 
 	public virtual void Update()
@@ -37,11 +37,11 @@ public class Monedas : MonoBehaviour
 		// that line.
 		if (transform.position.y <= 2.5f)
 		{
-			transform.Rotate((float)0, Time.deltaTime * 105, (float)0);
+			transform.Rotate(0f, Time.deltaTime * 105, 0f);
 		}
 		else
 		{
-			transform.Translate((float)0, -8 * Time.deltaTime, (float)0);
+			transform.Translate(0f, -8 * Time.deltaTime, 0f);
 		}
 	}
 

@@ -56,7 +56,7 @@ public class Monstruos : MonoBehaviour
 			Application.LoadLevel("MenuPrincipal");
 		}
 		// The book background covers the full width, starting at 16% of the height.
-		GUI.Label(new Rect((float)0, y * 0.16f, x * 1, x * 3), libro);
+		GUI.Label(new Rect(0f, y * 0.16f, x * 1, x * 3), libro);
 		// The left and right arrows wrap around, so page 1 goes to 9 and page 9 goes to 1. Their
 		// size is based on y, so they stay square.
 		if (GUI.Button(new Rect(x * 0.08f, y * 0.18f, y * 0.1f, y * 0.1f), izquierda))

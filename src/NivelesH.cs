@@ -90,8 +90,8 @@ public class NivelesH : MonoBehaviour
 		// the player sets a volume.
 		base.audio.volume = PlayerPrefs.GetFloat("Musica");
 		this.loadedLevel = Application.loadedLevel;
-		this.x = (float)Screen.width;
-		this.y = (float)Screen.height;
+		this.x = Screen.width;
+		this.y = Screen.height;
 		// PlayerPrefs.GetInt returns 0 for a level that has never been scored. With every score at
 		// 0, only level 41 is playable and levels 42 to 60 show the padlock.
 		NivelesH.puntNivel41 = PlayerPrefs.GetInt("PuntNivel41");

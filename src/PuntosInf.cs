@@ -165,7 +165,7 @@ UnityEngine.PlayerPrefs . SetInt("VidasRestantes", vidas);
 // At zero lives the game over runs after a 2 second delay in scaled time, which leaves the "no
 // lives" message visible first.
 if(vidas <=  0 ){
-Invoke("fin",(float) 2);
+Invoke("fin", 2);
 }
 // puntos1Vida1 records the score at the first frame with one life left. puntos1vida is then the
 // score gained since. For example, 300 points when lives drop to 1 and 450 now gives 150. The
@@ -269,7 +269,7 @@ if((poderPuntosDura) >=  1 ){
 poderPuntosDura--;
 }
 if(tiempReuPoder !=  0 ){
-Invoke("puntosPoder",(float) 1);
+Invoke("puntosPoder", 1);
 }
 }
 
@@ -291,10 +291,10 @@ UnityEngine.Time . timeScale =  1 ;
 // Invoke is measured in scaled time. While timeScale is 0.5, a 0.5 s delay lasts about one real
 // second, so the countdown keeps ticking once per real second in both phases.
 if(tiempReuPoder !=  0  && object.Equals(activoPoderTiempo,  1 )){
-Invoke("tiempoPoder",(float)  0.5f );
+Invoke("tiempoPoder", 0.5f);
 }
 if(tiempReuPoder !=  0  && object.Equals(activoPoderTiempo,  0 )){
-Invoke("tiempoPoder",(float) 1);
+Invoke("tiempoPoder", 1);
 }
 }
 
@@ -311,7 +311,7 @@ if((poderMultiAtaqueRep) >=  1 ){
 poderMultiAtaqueRep--;
 }
 if(tiempReuPoder !=  0 ){
-Invoke("multiAtaque",(float) 1);
+Invoke("multiAtaque", 1);
 }
 }
 
@@ -325,33 +325,33 @@ UnityEngine.GUI . skin = customSkin;
 if(paused ==  0 ){
 // The top bar is 7.5% of the screen height. On a 1280x720 screen it is 54 px tall, and each square
 // icon is 54x54 px because its width also comes from y.
-UnityEngine.GUI . Box(new UnityEngine.Rect( 0 , 0 , x, y *(float)  0.075f ), string.Empty);
+UnityEngine.GUI . Box(new UnityEngine.Rect( 0 , 0 , x, y * 0.075f ), string.Empty);
 // A language value of 2 shows Spanish text. Any other value, including the default 0, shows
 // English.
 if(lenguaje ==  2 ){
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.005f , y *(float)  0.02f , x *(float)  0.2f , y *(float)  0.075f ), "Puntos:"+puntos);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.005f , y * 0.02f , x * 0.2f , y * 0.075f ), "Puntos:"+puntos);
 }
 else{
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.005f , y *(float)  0.02f , x *(float)  0.2f , y *(float)  0.075f ), "Points:"+puntos);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.005f , y * 0.02f , x * 0.2f , y * 0.075f ), "Points:"+puntos);
 }
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.205f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), Enemigos);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.205f  + y *(float)  0.075f , y *(float)  0.02f , x *(float)  0.1f , y *(float)  0.075f ), "="+CreadorInf.contador1);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.38f  - y *(float)  0.075f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), monedasImg);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.38f , y *(float)  0.02f , x *(float)  0.12f , y *(float)  0.075f ), "X"+monedas);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.205f , y * 0, y * 0.075f , y * 0.075f ), Enemigos);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.205f  + y * 0.075f , y * 0.02f , x * 0.1f , y * 0.075f ), "="+CreadorInf.contador1);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.38f  - y * 0.075f , y * 0, y * 0.075f , y * 0.075f ), monedasImg);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.38f , y * 0.02f , x * 0.12f , y * 0.075f ), "X"+monedas);
 if(vidas <=  0 ){
 if(lenguaje ==  2 ){
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.45f , y *(float)  0.5f , x *(float)  0.3f , y *(float)  0.3f ), "TE HAS QUEDADO SIN VIDAS");
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.45f , y * 0.5f , x * 0.3f , y * 0.3f ), "TE HAS QUEDADO SIN VIDAS");
 }
 else{
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.45f , y *(float)  0.5f , x *(float)  0.3f , y *(float)  0.3f ), "You have no lives remaining");
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.45f , y * 0.5f , x * 0.3f , y * 0.3f ), "You have no lives remaining");
 }
 }
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.56f , y *(float)  0.02f , x *(float)  0.2f , y *(float)  0.075f ), "="+vidas);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.53f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), corazon);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.61f  + y *(float)  0.075f , y *(float)  0.02f , x *(float)  0.07f , y *(float)  0.05f ), "X"+poderMultiAtaque);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.56f , y * 0.02f , x * 0.2f , y * 0.075f ), "="+vidas);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.53f , y * 0, y * 0.075f , y * 0.075f ), corazon);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.61f  + y * 0.075f , y * 0.02f , x * 0.07f , y * 0.05f ), "X"+poderMultiAtaque);
 // The on-screen buttons repeat the gesture logic in Update. Both paths must stay in step,
 // including the usage counter, cooldown and stored stock.
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float)  0.61f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), bombas) ==  true                                                                 && poderMultiAtaque >=  1  && tiempReuPoder ==  0 ){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0.61f , y * 0, y * 0.075f , y * 0.075f ), bombas) ==  true                                                                 && poderMultiAtaque >=  1  && tiempReuPoder ==  0 ){
 contadorMultiAtaque = UnityEngine.PlayerPrefs . GetInt("ContadorMultiAtaque");
 contadorMultiAtaque++;
 UnityEngine.PlayerPrefs . SetInt("ContadorMultiAtaque", contadorMultiAtaque);
@@ -362,8 +362,8 @@ poderMultiAtaque--;
 UnityEngine.PlayerPrefs . SetInt("PoderMultiAtaque", poderMultiAtaque);
 Invoke("multiAtaque", 0);
 }
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.74f  + y *(float)  0.075f , y *(float)  0.02f , x *(float)  0.07f , y *(float)  0.075f ), "X"+poderTiempo);
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float)  0.74f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), reloj) ==  true                                                                 && poderTiempo >=  1  && tiempReuPoder ==  0 ){
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.74f  + y * 0.075f , y * 0.02f , x * 0.07f , y * 0.075f ), "X"+poderTiempo);
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0.74f , y * 0, y * 0.075f , y * 0.075f ), reloj) ==  true                                                                 && poderTiempo >=  1  && tiempReuPoder ==  0 ){
 contadorTiempo = UnityEngine.PlayerPrefs . GetInt("ContadorTiempo");
 contadorTiempo++;
 UnityEngine.PlayerPrefs . SetInt("ContadorTiempo", contadorTiempo);
@@ -374,8 +374,8 @@ activoPoderTiempo =  1 ;
 UnityEngine.PlayerPrefs . SetInt("PoderTiempo", poderTiempo);
 Invoke("tiempoPoder", 0);
 }
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.93f , y *(float)  0.02f , x *(float)  0.07f , y *(float)  0.075f ), "X"+poderPuntos);
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float)  0.93f  - y *(float)  0.075f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), masPuntos) ==  true                                                                 && poderPuntos >=  1  && tiempReuPoder ==  0 ){
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.93f , y * 0.02f , x * 0.07f , y * 0.075f ), "X"+poderPuntos);
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0.93f  - y * 0.075f , y * 0, y * 0.075f , y * 0.075f ), masPuntos) ==  true                                                                 && poderPuntos >=  1  && tiempReuPoder ==  0 ){
 contadorPuntosExtras = UnityEngine.PlayerPrefs . GetInt("ContadorPuntosExtras");
 contadorPuntosExtras++;
 UnityEngine.PlayerPrefs . SetInt("ContadorPuntosExtras", contadorPuntosExtras);
@@ -388,52 +388,52 @@ Invoke("puntosPoder", 0);
 }
 // While any cooldown runs, all three power buttons are covered by the blocked icon.
 if(tiempReuPoder !=  0 ){
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.61f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), prohibido);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.74f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), prohibido);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.93f  - y *(float)  0.075f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), prohibido);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.61f , y * 0, y * 0.075f , y * 0.075f ), prohibido);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.74f , y * 0, y * 0.075f , y * 0.075f ), prohibido);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.93f  - y * 0.075f , y * 0, y * 0.075f , y * 0.075f ), prohibido);
 }
 if(object.Equals(activoMultiAtaque,  1 )){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.85f  + y *(float)  0.03f , y *(float)  0.085f , x *(float)  0.1f , y *(float)  0.07f ), "="+poderMultiAtaqueRep+"s");
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.85f , y *(float)  0.075f , y *(float)  0.075f , y *(float)  0.075f ), bombas);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.85f  + y * 0.03f , y * 0.085f , x * 0.1f , y * 0.07f ), "="+poderMultiAtaqueRep+"s");
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.85f , y * 0.075f , y * 0.075f , y * 0.075f ), bombas);
 }
 if(object.Equals(activoPoderTiempo,  1 )){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.85f  + y *(float)  0.03f , y *(float)  0.083f , x *(float)  0.1f , y *(float)  0.075f ), "="+poderTiempoDura+"s");
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.85f , y *(float)  0.075f , y *(float)  0.075f , y *(float)  0.075f ), reloj);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.85f  + y * 0.03f , y * 0.083f , x * 0.1f , y * 0.075f ), "="+poderTiempoDura+"s");
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.85f , y * 0.075f , y * 0.075f , y * 0.075f ), reloj);
 }
 if(object.Equals(activoPuntosExt,  1 )){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.85f  + y *(float)  0.03f , y *(float)  0.083f , x *(float)  0.1f , y *(float)  0.075f ), "="+poderPuntosDura+"s");
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.85f , y *(float)  0.075f , y *(float)  0.075f , y *(float)  0.07f ), masPuntos);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.85f  + y * 0.03f , y * 0.083f , x * 0.1f , y * 0.075f ), "="+poderPuntosDura+"s");
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.85f , y * 0.075f , y * 0.075f , y * 0.07f ), masPuntos);
 }
 // Once the effect has ended but the cooldown has not, the remaining lockout seconds are shown
 // instead of an effect timer.
 if(tiempReuPoder >  0  && !object.Equals(activoPuntosExt,  1 ) && !object.Equals(activoPoderTiempo,  1 ) && !object.Equals(activoMultiAtaque,  1 )){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.85f  + y *(float)  0.03f , y *(float)  0.085f , x *(float)  0.1f , y *(float)  0.075f ), "="+tiempReuPoder+"s");
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.85f , y *(float)  0.075f , y *(float)  0.075f , y *(float)  0.075f ), prohibido);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.85f  + y * 0.03f , y * 0.085f , x * 0.1f , y * 0.075f ), "="+tiempReuPoder+"s");
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.85f , y * 0.075f , y * 0.075f , y * 0.075f ), prohibido);
 }
 // Pausing sets timeScale to 0, which also freezes any pending Invoke ticks until play resumes.
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float)  0.47f , y *(float) 0, y *(float)  0.075f , y *(float)  0.075f ), pausaImg)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0.47f , y * 0, y * 0.075f , y * 0.075f ), pausaImg)){
 paused =  1 ;
 UnityEngine.Time . timeScale =  0 ;
 // The pause shield object is spawned at this fixed world position.
-UnityEngine.Object . Instantiate(protectorPause,(UnityEngine.Vector3) new UnityEngine.Vector3( -1.226395f ,  13.08598f ,  -40.49086f ), UnityEngine.Quaternion . identity);
+UnityEngine.Object . Instantiate(protectorPause,new UnityEngine.Vector3( -1.226395f ,  13.08598f ,  -40.49086f ), UnityEngine.Quaternion . identity);
 }
 }
 if(paused ==  1 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( 0 , 0 , (float)(UnityEngine.Screen . width) , (float)(UnityEngine.Screen . height)), string.Empty);
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, 0 , y *(float)  0.15f , y *(float)  0.15f ), playImg)){
+UnityEngine.GUI . Box(new UnityEngine.Rect( 0 , 0 , UnityEngine.Screen . width , UnityEngine.Screen . height), string.Empty);
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, 0 , y * 0.15f , y * 0.15f ), playImg)){
 paused =  0 ;
 UnityEngine.Time . timeScale =  1 ;
 }
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, y *(float)  0.4f , y *(float)  0.15f , y *(float)  0.15f ), inicio)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.4f , y * 0.15f , y * 0.15f ), inicio)){
 UnityEngine.Application . LoadLevel("MenuPrincipal");
 UnityEngine.Time . timeScale =  1 ;
 }
 // The arrow button uses width-based height, unlike the other square buttons sized from y.
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, y *(float)  0.85f , x *(float)  0.15f , x *(float)  0.08f ), flecha)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.85f , x * 0.15f , x * 0.08f ), flecha)){
 UnityEngine.Application . LoadLevel("NivelInf");
 UnityEngine.Time . timeScale =  1 ;
 }
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, y *(float)  0.2f , y *(float)  0.15f , y *(float)  0.15f ), tienda)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.2f , y * 0.15f , y * 0.15f ), tienda)){
 UnityEngine.Application . LoadLevel("Tienda");
 UnityEngine.Time . timeScale =  1 ;
 // Tienda.atras is set to 61 before the shop opens.
@@ -443,15 +443,15 @@ Tienda.atras =  61 ;
 // restarts. Otherwise NoReiniciar clears the count.
 if(reiniciar >=  1 ){
 if(lenguaje ==  2 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float) 0+ y *(float)  0.15f , y *(float)  0.68f , x *(float)  0.5f , y *(float)  0.06f ), "Se reiniciará la partida completa");
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0+ y * 0.15f , y * 0.68f , x * 0.5f , y * 0.06f ), "Se reiniciará la partida completa");
 }
 else{
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float) 0+ y *(float)  0.15f , y *(float)  0.68f , x *(float)  0.5f , y *(float)  0.06f ), "The game will be restarted");
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0+ y * 0.15f , y * 0.68f , x * 0.5f , y * 0.06f ), "The game will be restarted");
 }
 }
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, y *(float)  0.6f , y *(float)  0.15f , y *(float)  0.15f ), repetir)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.6f , y * 0.15f , y * 0.15f ), repetir)){
 reiniciar++;
-Invoke("NoReiniciar",(float)  4 );
+Invoke("NoReiniciar", 4);
 }
 // A confirmed restart saves records, resets the run as fin does, then loads NivelInf. Only the
 // last LoadLevel requested in the frame takes effect.
@@ -477,81 +477,81 @@ UnityEngine.Application . LoadLevel("NivelInf");
 }
 // The right-hand column lists lives, coins, the three power stocks and damage, each as an icon
 // with its count below.
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.08f , x *(float)  0.1f , y *(float)  0.06f ), "="+vidas);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float) 0, y *(float)  0.15f , y *(float)  0.15f ), corazon);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.24f , x *(float)  0.1f , y *(float)  0.06f ), "X"+monedas);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.16f , y *(float)  0.15f , y *(float)  0.15f ), monedasImg);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+poderMultiAtaque);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.32f , y *(float)  0.15f , y *(float)  0.15f ), bombas);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.56f , x *(float)  0.1f , y *(float)  0.06f ), "X"+poderTiempo);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.48f , y *(float)  0.15f , y *(float)  0.15f ), reloj);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.72f , x *(float)  0.1f , y *(float)  0.06f ), "X"+poderPuntos);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.64f , y *(float)  0.15f , y *(float)  0.15f ), masPuntos);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.88f , x *(float)  0.1f , y *(float)  0.06f ), "="+dano);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.8f , y *(float)  0.15f , y *(float)  0.15f ), mano);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.08f , x * 0.1f , y * 0.06f ), "="+vidas);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0, y * 0.15f , y * 0.15f ), corazon);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.24f , x * 0.1f , y * 0.06f ), "X"+monedas);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.16f , y * 0.15f , y * 0.15f ), monedasImg);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+poderMultiAtaque);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.32f , y * 0.15f , y * 0.15f ), bombas);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.56f , x * 0.1f , y * 0.06f ), "X"+poderTiempo);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.48f , y * 0.15f , y * 0.15f ), reloj);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.72f , x * 0.1f , y * 0.06f ), "X"+poderPuntos);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.64f , y * 0.15f , y * 0.15f ), masPuntos);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.88f , x * 0.1f , y * 0.06f ), "="+dano);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.8f , y * 0.15f , y * 0.15f ), mano);
 if(lenguaje ==  2 ){
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.01f , x *(float)  0.4f , y *(float)  0.05f ), "TU PUNTUACION:"+puntos);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.07f , x *(float)  0.4f , y *(float)  0.05f ), "ENEMIGOS RESTANTES OLEADA: "+CreadorInf.contador1);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.13f , x *(float)  0.4f , y *(float)  0.05f ), "OLEADA:"+CreadorInf.oleada);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.19f , x *(float)  0.4f , y *(float)  0.05f ), "MAYOR PUNTUACION:"+savePuntNivel61);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.25f , x *(float)  0.4f , y *(float)  0.05f ), "MAYOR OLEADA:"+mayorOleada);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.01f , x * 0.4f , y * 0.05f ), "TU PUNTUACION:"+puntos);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.07f , x * 0.4f , y * 0.05f ), "ENEMIGOS RESTANTES OLEADA: "+CreadorInf.contador1);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.13f , x * 0.4f , y * 0.05f ), "OLEADA:"+CreadorInf.oleada);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.19f , x * 0.4f , y * 0.05f ), "MAYOR PUNTUACION:"+savePuntNivel61);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.25f , x * 0.4f , y * 0.05f ), "MAYOR OLEADA:"+mayorOleada);
 }
 else{
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.01f , x *(float)  0.4f , y *(float)  0.05f ), "your score:"+puntos);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.07f , x *(float)  0.4f , y *(float)  0.05f ), "remaining enemies: "+CreadorInf.contador1);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.13f , x *(float)  0.4f , y *(float)  0.05f ), "Wave:"+CreadorInf.oleada);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.19f , x *(float)  0.4f , y *(float)  0.05f ), "higher score:"+savePuntNivel61);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.25f , x *(float)  0.4f , y *(float)  0.05f ), "higher wave:"+mayorOleada);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.01f , x * 0.4f , y * 0.05f ), "your score:"+puntos);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.07f , x * 0.4f , y * 0.05f ), "remaining enemies: "+CreadorInf.contador1);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.13f , x * 0.4f , y * 0.05f ), "Wave:"+CreadorInf.oleada);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.19f , x * 0.4f , y * 0.05f ), "higher score:"+savePuntNivel61);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.25f , x * 0.4f , y * 0.05f ), "higher wave:"+mayorOleada);
 }
 // Each enemy type remaining in the wave is shown only if its count is above zero, on a grid of
 // three rows by four columns.
 if((CreadorInf.contadorB) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.15f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorB);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.15f , y *(float)  0.32f , y *(float)  0.2f , y *(float)  0.2f ), fantasmaB);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.15f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorB);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.15f , y * 0.32f , y * 0.2f , y * 0.2f ), fantasmaB);
 }
 if((CreadorInf.contadorN) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.31f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorN);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.31f , y *(float)  0.32f , y *(float)  0.2f , y *(float)  0.2f ), fantasmaN);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.31f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorN);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.31f , y * 0.32f , y * 0.2f , y * 0.2f ), fantasmaN);
 }
 if((CreadorInf.contadorR) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.47f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorR);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.47f , y *(float)  0.32f , y *(float)  0.2f , y *(float)  0.2f ), fantasmaA);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.47f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorR);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.47f , y * 0.32f , y * 0.2f , y * 0.2f ), fantasmaA);
 }
 if((CreadorInf.contadorF) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.63f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorF);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.63f , y *(float)  0.32f , y *(float)  0.2f , y *(float)  0.2f ), fantasmaF);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.63f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorF);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.63f , y * 0.32f , y * 0.2f , y * 0.2f ), fantasmaF);
 }
 if((CreadorInf.contadorDraR) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.15f  + y *(float)  0.1f , y *(float)  0.6f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorDraR);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.15f , y *(float)  0.52f , y *(float)  0.2f , y *(float)  0.2f ), dragonR);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.15f  + y * 0.1f , y * 0.6f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorDraR);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.15f , y * 0.52f , y * 0.2f , y * 0.2f ), dragonR);
 }
 if((CreadorInf.contadorDraN) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.31f  + y *(float)  0.1f , y *(float)  0.6f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorDraN);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.31f , y *(float)  0.52f , y *(float)  0.2f , y *(float)  0.2f ), dragonN);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.31f  + y * 0.1f , y * 0.6f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorDraN);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.31f , y * 0.52f , y * 0.2f , y * 0.2f ), dragonN);
 }
 if((CreadorInf.contadorDraV) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.47f  + y *(float)  0.1f , y *(float)  0.6f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorDraV);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.47f , y *(float)  0.52f , y *(float)  0.2f , y *(float)  0.2f ), dragonV);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.47f  + y * 0.1f , y * 0.6f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorDraV);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.47f , y * 0.52f , y * 0.2f , y * 0.2f ), dragonV);
 }
 if((CreadorInf.contadorDraA) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.63f  + y *(float)  0.1f , y *(float)  0.6f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorDraA);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.63f , y *(float)  0.52f , y *(float)  0.2f , y *(float)  0.2f ), dragonA);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.63f  + y * 0.1f , y * 0.6f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorDraA);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.63f , y * 0.52f , y * 0.2f , y * 0.2f ), dragonA);
 }
 if((CreadorInf.contadorHiR) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.15f  + y *(float)  0.1f , y *(float)  0.8f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorHiR);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.15f , y *(float)  0.72f , y *(float)  0.2f , y *(float)  0.2f ), hidraR);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.15f  + y * 0.1f , y * 0.8f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorHiR);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.15f , y * 0.72f , y * 0.2f , y * 0.2f ), hidraR);
 }
 if((CreadorInf.contadorHiV) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.31f  + y *(float)  0.1f , y *(float)  0.8f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorHiV);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.31f , y *(float)  0.72f , y *(float)  0.2f , y *(float)  0.2f ), hidraV);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.31f  + y * 0.1f , y * 0.8f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorHiV);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.31f , y * 0.72f , y * 0.2f , y * 0.2f ), hidraV);
 }
 if((CreadorInf.contadorHiA) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.47f  + y *(float)  0.1f , y *(float)  0.8f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorHiA);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.47f , y *(float)  0.72f , y *(float)  0.2f , y *(float)  0.2f ), hidraA);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.47f  + y * 0.1f , y * 0.8f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorHiA);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.47f , y * 0.72f , y * 0.2f , y * 0.2f ), hidraA);
 }
 if((CreadorInf.contadorHiN) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.63f  + y *(float)  0.1f , y *(float)  0.8f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorHiN);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.63f , y *(float)  0.72f , y *(float)  0.2f , y *(float)  0.2f ), hidraN);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.63f  + y * 0.1f , y * 0.8f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorHiN);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.63f , y * 0.72f , y * 0.2f , y * 0.2f ), hidraN);
 }
 }
 // This block runs every frame while the flag is set. It keeps timeScale at 0 and spawns the pause
@@ -559,36 +559,36 @@ UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.63f , y *(float)  0.
 if(pantallaFinOleada ==  true ){
 paused =  3 ;
 if(UnityEngine.Time . timeScale !=  0 ){
-UnityEngine.Object . Instantiate(protectorPause,(UnityEngine.Vector3) new UnityEngine.Vector3( -1.226395f ,  13.08598f ,  -40.49086f ), UnityEngine.Quaternion . identity);
+UnityEngine.Object . Instantiate(protectorPause,new UnityEngine.Vector3( -1.226395f ,  13.08598f ,  -40.49086f ), UnityEngine.Quaternion . identity);
 }
 UnityEngine.Time . timeScale =  0 ;
-UnityEngine.GUI . Box(new UnityEngine.Rect( 0 , 0 , (float)(UnityEngine.Screen . width) , (float)(UnityEngine.Screen . height)), string.Empty);
+UnityEngine.GUI . Box(new UnityEngine.Rect( 0 , 0 , UnityEngine.Screen . width , UnityEngine.Screen . height), string.Empty);
 // Pressing play also sets paused to 0, so the HUD comes back on the next frame.
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, 0 , y *(float)  0.15f , y *(float)  0.15f ), playImg)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, 0 , y * 0.15f , y * 0.15f ), playImg)){
 UnityEngine.Time . timeScale =  1 ;
 pantallaFinOleada =  false ;
 paused =  0 ;
 }
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, y *(float)  0.4f , y *(float)  0.15f , y *(float)  0.15f ), inicio)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.4f , y * 0.15f , y * 0.15f ), inicio)){
 UnityEngine.Application . LoadLevel("MenuPrincipal");
 UnityEngine.Time . timeScale =  1 ;
 }
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, y *(float)  0.2f , y *(float)  0.15f , y *(float)  0.15f ), tienda)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.2f , y * 0.15f , y * 0.15f ), tienda)){
 UnityEngine.Application . LoadLevel("Tienda");
 UnityEngine.Time . timeScale =  1 ;
 Tienda.atras =  61 ;
 }
 if(reiniciar >=  1 ){
 if(lenguaje ==  2 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float) 0+ y *(float)  0.15f , y *(float)  0.68f , x *(float)  0.5f , y *(float)  0.06f ), "Se reiniciará la partida completa");
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0+ y * 0.15f , y * 0.68f , x * 0.5f , y * 0.06f ), "Se reiniciará la partida completa");
 }
 else{
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float) 0+ y *(float)  0.15f , y *(float)  0.68f , x *(float)  0.5f , y *(float)  0.06f ), "The game will be restarted");
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0+ y * 0.15f , y * 0.68f , x * 0.5f , y * 0.06f ), "The game will be restarted");
 }
 }
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, y *(float)  0.6f , y *(float)  0.15f , y *(float)  0.15f ), repetir)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.6f , y * 0.15f , y * 0.15f ), repetir)){
 reiniciar++;
-Invoke("NoReiniciar",(float)  4 );
+Invoke("NoReiniciar", 4);
 }
 if(reiniciar ==  2 ){
 if((puntos) > (savePuntNivel61)){
@@ -610,83 +610,83 @@ NextLevel.loadedLevel = loadedLevel;
 UnityEngine.Time . timeScale =  1 ;
 UnityEngine.Application . LoadLevel("NivelInf");
 }
-if(UnityEngine.GUI . Button(new UnityEngine.Rect( x *(float) 0, y *(float)  0.85f , x *(float)  0.15f , x *(float)  0.08f ), flecha)){
+if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.85f , x * 0.15f , x * 0.08f ), flecha)){
 UnityEngine.Application . LoadLevel("NivelInf");
 UnityEngine.Time . timeScale =  1 ;
 }
 if(lenguaje ==  2 ){
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.01f , x *(float)  0.4f , y *(float)  0.05f ), "TU PUNTUACION:"+puntos);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.13f , x *(float)  0.4f , y *(float)  0.1f ), "OLEADA:"+CreadorInf.oleada);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.07f , x *(float)  0.4f , y *(float)  0.05f ), "ENEMIGOS OLEADA: "+CreadorInf.contador1);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.19f , x *(float)  0.4f , y *(float)  0.05f ), "MAYOR OLEADA:"+mayorOleada);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.25f , x *(float)  0.4f , y *(float)  0.05f ), "MAYOR PUNTUACION:"+savePuntNivel61);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.01f , x * 0.4f , y * 0.05f ), "TU PUNTUACION:"+puntos);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.13f , x * 0.4f , y * 0.1f ), "OLEADA:"+CreadorInf.oleada);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.07f , x * 0.4f , y * 0.05f ), "ENEMIGOS OLEADA: "+CreadorInf.contador1);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.19f , x * 0.4f , y * 0.05f ), "MAYOR OLEADA:"+mayorOleada);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.25f , x * 0.4f , y * 0.05f ), "MAYOR PUNTUACION:"+savePuntNivel61);
 }
 else{
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.01f , x *(float)  0.4f , y *(float)  0.05f ), "your score:"+puntos);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.13f , x *(float)  0.4f , y *(float)  0.1f ), "Wave:"+CreadorInf.oleada);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.07f , x *(float)  0.4f , y *(float)  0.05f ), "enemies waves: "+CreadorInf.contador1);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.19f , x *(float)  0.4f , y *(float)  0.05f ), "higher wave:"+mayorOleada);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.3f , y *(float)  0.25f , x *(float)  0.4f , y *(float)  0.05f ), "higher score:"+savePuntNivel61);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.01f , x * 0.4f , y * 0.05f ), "your score:"+puntos);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.13f , x * 0.4f , y * 0.1f ), "Wave:"+CreadorInf.oleada);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.07f , x * 0.4f , y * 0.05f ), "enemies waves: "+CreadorInf.contador1);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.19f , x * 0.4f , y * 0.05f ), "higher wave:"+mayorOleada);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.3f , y * 0.25f , x * 0.4f , y * 0.05f ), "higher score:"+savePuntNivel61);
 }
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.08f , x *(float)  0.1f , y *(float)  0.06f ), "="+vidas);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float) 0, y *(float)  0.15f , y *(float)  0.15f ), corazon);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.24f , x *(float)  0.1f , y *(float)  0.06f ), "X"+monedas);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.16f , y *(float)  0.15f , y *(float)  0.15f ), monedasImg);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+poderMultiAtaque);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.32f , y *(float)  0.15f , y *(float)  0.15f ), bombas);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.56f , x *(float)  0.1f , y *(float)  0.06f ), "X"+poderTiempo);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.48f , y *(float)  0.15f , y *(float)  0.15f ), reloj);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.72f , x *(float)  0.1f , y *(float)  0.06f ), "X"+poderPuntos);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.64f , y *(float)  0.15f , y *(float)  0.15f ), masPuntos);
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.8f  + y *(float)  0.1f , y *(float)  0.88f , x *(float)  0.1f , y *(float)  0.06f ), "="+dano);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.8f , y *(float)  0.8f , y *(float)  0.15f , y *(float)  0.15f ), mano);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.08f , x * 0.1f , y * 0.06f ), "="+vidas);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0, y * 0.15f , y * 0.15f ), corazon);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.24f , x * 0.1f , y * 0.06f ), "X"+monedas);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.16f , y * 0.15f , y * 0.15f ), monedasImg);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+poderMultiAtaque);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.32f , y * 0.15f , y * 0.15f ), bombas);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.56f , x * 0.1f , y * 0.06f ), "X"+poderTiempo);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.48f , y * 0.15f , y * 0.15f ), reloj);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.72f , x * 0.1f , y * 0.06f ), "X"+poderPuntos);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.64f , y * 0.15f , y * 0.15f ), masPuntos);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.8f  + y * 0.1f , y * 0.88f , x * 0.1f , y * 0.06f ), "="+dano);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.8f , y * 0.8f , y * 0.15f , y * 0.15f ), mano);
 if((CreadorInf.contadorB) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.15f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorB);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.15f , y *(float)  0.32f , y *(float)  0.2f , y *(float)  0.2f ), fantasmaB);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.15f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorB);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.15f , y * 0.32f , y * 0.2f , y * 0.2f ), fantasmaB);
 }
 if((CreadorInf.contadorN) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.31f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorN);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.31f , y *(float)  0.32f , y *(float)  0.2f , y *(float)  0.2f ), fantasmaN);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.31f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorN);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.31f , y * 0.32f , y * 0.2f , y * 0.2f ), fantasmaN);
 }
 if((CreadorInf.contadorR) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.47f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorR);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.47f , y *(float)  0.32f , y *(float)  0.2f , y *(float)  0.2f ), fantasmaA);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.47f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorR);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.47f , y * 0.32f , y * 0.2f , y * 0.2f ), fantasmaA);
 }
 if((CreadorInf.contadorF) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.63f  + y *(float)  0.1f , y *(float)  0.4f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorF);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.63f , y *(float)  0.32f , y *(float)  0.2f , y *(float)  0.2f ), fantasmaF);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.63f  + y * 0.1f , y * 0.4f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorF);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.63f , y * 0.32f , y * 0.2f , y * 0.2f ), fantasmaF);
 }
 if((CreadorInf.contadorDraR) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.15f  + y *(float)  0.1f , y *(float)  0.6f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorDraR);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.15f , y *(float)  0.52f , y *(float)  0.2f , y *(float)  0.2f ), dragonR);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.15f  + y * 0.1f , y * 0.6f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorDraR);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.15f , y * 0.52f , y * 0.2f , y * 0.2f ), dragonR);
 }
 if((CreadorInf.contadorDraN) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.31f  + y *(float)  0.1f , y *(float)  0.6f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorDraN);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.31f , y *(float)  0.52f , y *(float)  0.2f , y *(float)  0.2f ), dragonN);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.31f  + y * 0.1f , y * 0.6f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorDraN);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.31f , y * 0.52f , y * 0.2f , y * 0.2f ), dragonN);
 }
 if((CreadorInf.contadorDraV) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.47f  + y *(float)  0.1f , y *(float)  0.6f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorDraV);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.47f , y *(float)  0.52f , y *(float)  0.2f , y *(float)  0.2f ), dragonV);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.47f  + y * 0.1f , y * 0.6f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorDraV);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.47f , y * 0.52f , y * 0.2f , y * 0.2f ), dragonV);
 }
 if((CreadorInf.contadorDraA) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.63f  + y *(float)  0.1f , y *(float)  0.6f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorDraA);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.63f , y *(float)  0.52f , y *(float)  0.2f , y *(float)  0.2f ), dragonA);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.63f  + y * 0.1f , y * 0.6f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorDraA);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.63f , y * 0.52f , y * 0.2f , y * 0.2f ), dragonA);
 }
 if((CreadorInf.contadorHiR) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.15f  + y *(float)  0.1f , y *(float)  0.8f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorHiR);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.15f , y *(float)  0.72f , y *(float)  0.2f , y *(float)  0.2f ), hidraR);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.15f  + y * 0.1f , y * 0.8f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorHiR);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.15f , y * 0.72f , y * 0.2f , y * 0.2f ), hidraR);
 }
 if((CreadorInf.contadorHiV) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.31f  + y *(float)  0.1f , y *(float)  0.8f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorHiV);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.31f , y *(float)  0.72f , y *(float)  0.2f , y *(float)  0.2f ), hidraV);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.31f  + y * 0.1f , y * 0.8f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorHiV);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.31f , y * 0.72f , y * 0.2f , y * 0.2f ), hidraV);
 }
 if((CreadorInf.contadorHiA) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.47f  + y *(float)  0.1f , y *(float)  0.8f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorHiA);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.47f , y *(float)  0.72f , y *(float)  0.2f , y *(float)  0.2f ), hidraA);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.47f  + y * 0.1f , y * 0.8f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorHiA);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.47f , y * 0.72f , y * 0.2f , y * 0.2f ), hidraA);
 }
 if((CreadorInf.contadorHiN) >  0 ){
-UnityEngine.GUI . Box(new UnityEngine.Rect( x *(float)  0.63f  + y *(float)  0.1f , y *(float)  0.8f , x *(float)  0.1f , y *(float)  0.06f ), "X"+CreadorInf.contadorHiN);
-UnityEngine.GUI . Label(new UnityEngine.Rect( x *(float)  0.63f , y *(float)  0.72f , y *(float)  0.2f , y *(float)  0.2f ), hidraN);
+UnityEngine.GUI . Box(new UnityEngine.Rect( x * 0.63f  + y * 0.1f , y * 0.8f , x * 0.1f , y * 0.06f ), "X"+CreadorInf.contadorHiN);
+UnityEngine.GUI . Label(new UnityEngine.Rect( x * 0.63f , y * 0.72f , y * 0.2f , y * 0.2f ), hidraN);
 }
 }
 }

@@ -167,10 +167,10 @@ public class hidraA : MonoBehaviour
 			posX = (int)transform.position.x;
 			posY = (int)transform.position.y;
 			posZ = (int)transform.position.z;
-			UnityEngine.Object.Instantiate(moneda, new Vector3(posX, posY + 8, (float)posZ - 1.44f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(moneda, new Vector3((float)posX - 0.64f, posY + 5, (float)posZ - 3.7f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(moneda, new Vector3((float)posX + 1.94f, posY + 5, (float)posZ - 2.4f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(moneda, new Vector3((float)posX - 3.7f, posY + 5, (float)posZ - 2.4f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(moneda, new Vector3(posX, posY + 8, posZ - 1.44f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(moneda, new Vector3(posX - 0.64f, posY + 5, posZ - 3.7f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(moneda, new Vector3(posX + 1.94f, posY + 5, posZ - 2.4f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(moneda, new Vector3(posX - 3.7f, posY + 5, posZ - 2.4f), Quaternion.identity);
 		}
 		UnityEngine.Object.Instantiate(explosion, transform.position, Quaternion.identity);
 		// Destroy is deferred to the end of the frame, so the stat updates below still run.

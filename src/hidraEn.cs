@@ -97,11 +97,11 @@ public class hidraEn : MonoBehaviour
 			posX = (int)transform.position.x;
 			posY = (int)transform.position.y;
 			posZ = (int)transform.position.z;
-			UnityEngine.Object.Instantiate(moneda, new Vector3((float)posX - 2.06f, posY + 8, (float)posZ - 2.57f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(moneda, new Vector3(posX, posY + 8, (float)posZ - 1.44f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(moneda, new Vector3((float)posX - 0.64f, posY + 5, (float)posZ - 3.7f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(moneda, new Vector3((float)posX + 1.94f, posY + 5, (float)posZ - 2.4f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(moneda, new Vector3((float)posX - 3.7f, posY + 5, (float)posZ - 2.4f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(moneda, new Vector3(posX - 2.06f, posY + 8, posZ - 2.57f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(moneda, new Vector3(posX, posY + 8, posZ - 1.44f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(moneda, new Vector3(posX - 0.64f, posY + 5, posZ - 3.7f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(moneda, new Vector3(posX + 1.94f, posY + 5, posZ - 2.4f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(moneda, new Vector3(posX - 3.7f, posY + 5, posZ - 2.4f), Quaternion.identity);
 		}
 		histHidraEn = PlayerPrefs.GetInt("HistHidraEn");
 		histHidraEn++;

@@ -596,9 +596,9 @@ public class records : MonoBehaviour
 		Puntos.medallaD = medallaD;
 		// The lower medals are fixed fractions of medallaD, and the cast truncates toward zero.
 		// For example, 2500 gives 2375, 2250 and 2125.
-		Puntos.medallaO = (int)((float)medallaD * 0.95f);
-		Puntos.medallaP = (int)((float)medallaD * 0.9f);
-		Puntos.medallaB = (int)((float)medallaD * 0.85f);
+		Puntos.medallaO = (int)(medallaD * 0.95f);
+		Puntos.medallaP = (int)(medallaD * 0.9f);
+		Puntos.medallaB = (int)(medallaD * 0.85f);
 	}
 
 	public virtual void Update()
