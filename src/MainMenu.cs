@@ -200,32 +200,32 @@ public class MainMenu : MonoBehaviour
             GUI.Label(new Rect(x * 0.3f + y * 0.5f, y * 0.1f, y * 0.4f, y * 0.2f), palomita);
             // The preview rows show the next three days as if the streak continues. Day 4 previews
             // days 5, 6 and 7 at 125, 150 and 175 coins. These rows pay nothing.
-            int num = dias + 1;
+            int diaSiguiente = dias + 1;
             GUI.Box(new Rect(x * 0.15f, y * 0.325f, x * 0.7f, y * 0.2f), string.Empty);
             if (lenguaje == 2)
-                GUI.Label(new Rect(x * 0.15f, y * 0.405f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Dia ", num), "= "));
+                GUI.Label(new Rect(x * 0.15f, y * 0.405f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Dia ", diaSiguiente), "= "));
             else
-                GUI.Label(new Rect(x * 0.15f, y * 0.405f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Day ", num), "= "));
+                GUI.Label(new Rect(x * 0.15f, y * 0.405f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Day ", diaSiguiente), "= "));
             GUI.Label(new Rect(x * 0.3f, y * 0.325f, y * 0.4f, y * 0.2f), recompensa);
-            recompensaInt = num * 25;
+            recompensaInt = diaSiguiente * 25;
             GUI.Label(new Rect(x * 0.3f + y * 0.18f, y * 0.405f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition("+", recompensaInt));
-            int num2 = num + 1;
+            int diaSiguiente2 = diaSiguiente + 1;
             GUI.Box(new Rect(x * 0.15f, y * 0.55f, x * 0.7f, y * 0.2f), string.Empty);
             if (lenguaje == 2)
-                GUI.Label(new Rect(x * 0.15f, y * 0.63f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Dia ", num2), "= "));
+                GUI.Label(new Rect(x * 0.15f, y * 0.63f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Dia ", diaSiguiente2), "= "));
             else
-                GUI.Label(new Rect(x * 0.15f, y * 0.63f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Day ", num2), "= "));
+                GUI.Label(new Rect(x * 0.15f, y * 0.63f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Day ", diaSiguiente2), "= "));
             GUI.Label(new Rect(x * 0.3f, y * 0.55f, y * 0.4f, y * 0.2f), recompensa);
-            recompensaInt = num2 * 25;
+            recompensaInt = diaSiguiente2 * 25;
             GUI.Label(new Rect(x * 0.3f + y * 0.18f, y * 0.63f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition("+", recompensaInt));
-            int num3 = num2 + 1;
+            int diaSiguiente3 = diaSiguiente2 + 1;
             GUI.Box(new Rect(x * 0.15f, y * 0.775f, x * 0.7f, y * 0.2f), string.Empty);
             if (lenguaje == 2)
-                GUI.Label(new Rect(x * 0.15f, y * 0.855f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Dia ", num3), "= "));
+                GUI.Label(new Rect(x * 0.15f, y * 0.855f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Dia ", diaSiguiente3), "= "));
             else
-                GUI.Label(new Rect(x * 0.15f, y * 0.855f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Day ", num3), "= "));
+                GUI.Label(new Rect(x * 0.15f, y * 0.855f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Day ", diaSiguiente3), "= "));
             GUI.Label(new Rect(x * 0.3f, y * 0.775f, y * 0.4f, y * 0.2f), recompensa);
-            recompensaInt = num3 * 25;
+            recompensaInt = diaSiguiente3 * 25;
             GUI.Label(new Rect(x * 0.3f + y * 0.18f, y * 0.855f, x * 0.5f, x * 0.1f), RuntimeServices.op_Addition("+", recompensaInt));
             // Closing sets regalo to 0 and falls through to the main menu. stop stays 1, so
             // reopening is impossible without a restart anyway.

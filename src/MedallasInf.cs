@@ -280,9 +280,7 @@ public class MedallasInf : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool y = true;
-        // Comparing with the local y is the same as testing pantallaFinOleada for true.
-        if (PuntosInf.pantallaFinOleada == y)
+        if (PuntosInf.pantallaFinOleada)
         {
             oleada = PlayerPrefs.GetInt("Oleada");
             // The medal tiers are read once per frame, before any award below is written. Within
