@@ -436,8 +436,8 @@ UnityEngine.Time . timeScale =  1 ;
 if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.2f , y * 0.15f , y * 0.15f ), tienda)){
 UnityEngine.Application . LoadLevel("Tienda");
 UnityEngine.Time . timeScale =  1 ;
-// Tienda.atras is set to 61 before the shop opens.
-Tienda.atras =  61 ;
+// Tienda.atras gets this scene's index, so the shop's back button returns here.
+Tienda.atras = loadedLevel;
 }
 // Restart needs two taps. The first shows the warning. A second tap within 4 seconds reaches 2 and
 // restarts. Otherwise NoReiniciar clears the count.
@@ -576,7 +576,7 @@ UnityEngine.Time . timeScale =  1 ;
 if(UnityEngine.GUI . Button(new UnityEngine.Rect( x * 0, y * 0.2f , y * 0.15f , y * 0.15f ), tienda)){
 UnityEngine.Application . LoadLevel("Tienda");
 UnityEngine.Time . timeScale =  1 ;
-Tienda.atras =  61 ;
+Tienda.atras = loadedLevel;
 }
 if(reiniciar >=  1 ){
 if(lenguaje ==  2 ){
