@@ -19,6 +19,7 @@ public class LevelTests : GameTest
             while (Count("Monedas(Clone)") > 0)
                 Run("tap Monedas(Clone)");
         }
+        Run("screen");
         Assert.Equal("NextLevel", Scene);
         Assert.Equal(1800, Puntos.puntos);
         Assert.Equal(1800, PlayerPrefs.GetInt("PuntNivel1"));
