@@ -1183,8 +1183,6 @@ public class Finalisa : MonoBehaviour {
 		// Coins are written unconditionally from Puntos.monedas as sampled in the last Update, not
 		// added to the stored total. The value read into saveMonedas in Start is never used here.
 		PlayerPrefs.SetInt("Monedas", moneda);
-		// The time power may still have the game at half speed; the results run at full speed.
-		Time.timeScale = 1;
 	
 		// The scene load has to come last, because everything above writes static fields and
 		// PlayerPrefs that the "NextLevel" scene reads. The scene name must match an entry in the

@@ -153,8 +153,7 @@ public class NextLevel : MonoBehaviour
 		// do not follow a later resolution change.
 		x = Screen.width;
 		y = Screen.height;
-		// A time-power tick in the level's last frame can slow the game again after fin; the
-		// results run at full speed.
+		// A level can end with the time power still at half speed; the results run at full speed.
 		Time.timeScale = 1;
 	}
 

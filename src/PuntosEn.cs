@@ -357,8 +357,6 @@ if(punt > savePuntNivel60){
 
 // Coins are saved back unchanged from the value read in Start.
 PlayerPrefs.SetInt("Monedas", saveMonedas);
-// The time power may still have the game at half speed; the results run at full speed.
-Time.timeScale = 1;
 
 Application.LoadLevel("NextLevel");
 // LoadLevel finishes at the end of the frame, so this static is still set before the next scene's

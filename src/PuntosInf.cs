@@ -247,8 +247,6 @@ UnityEngine.PlayerPrefs . SetInt("PuntosGuardados",  0 );
 UnityEngine.PlayerPrefs . SetInt("VidasRestantes", vidas);
 NextLevel.nextLevel = "SeleccionNivel";
 UnityEngine.PlayerPrefs . SetInt("Monedas", monedas);
-// The time power may still have the game at half speed; the results run at full speed.
-UnityEngine.Time . timeScale =  1 ;
 // Application.LoadLevel switches scenes only after the current frame, so the assignment below
 // still takes effect before NextLevel runs.
 UnityEngine.Application . LoadLevel("NextLevel");
